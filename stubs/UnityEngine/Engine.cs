@@ -24,7 +24,6 @@ namespace UnityEngine
 			Objects.Clear();
 			PlayerPrefs.Reload();
 			Time.timeScale = 1;
-			Graphics.Drawn.Clear();
 			pendingLevel = 0;
 			AfterEvent();
 		}
@@ -71,6 +70,7 @@ namespace UnityEngine
 			pendingLevel = -1;
 			Objects.RemoveAll(o => !o.kept);
 			Application.loadedLevel = level;
+			Graphics.Drawn.Clear();
 			Scenes[level]();
 			Wake();
 		}
