@@ -10,7 +10,7 @@ namespace UnityEngine
 	/// <summary>Ints kept in a key=value text file in the working folder, as a device keeps them.</summary>
 	public static class PlayerPrefs
 	{
-		internal const string File = "PlayerPrefs.txt";
+		private const string FileName = "PlayerPrefs.txt";
 		private static Dictionary<string, int> values;
 
 		internal static Dictionary<string, int> Values
@@ -19,8 +19,8 @@ namespace UnityEngine
 			{
 				if (values == null) {
 					values = new Dictionary<string, int>();
-					if (System.IO.File.Exists(File)) {
-						foreach (string line in System.IO.File.ReadAllLines(File).Where(l => l.Contains('='))) {
+					if (File.Exists(FileName)) {
+						foreach (string line in File.ReadAllLines(FileName).Where(l => l.Contains('='))) {
 							string[] pair = line.Split('=', 2);
 							values[pair[0]] = int.Parse(pair[1]);
 						}
@@ -44,7 +44,7 @@ namespace UnityEngine
 		public static void SetInt(string key, int value)
 		{
 			Values[key] = value;
-			System.IO.File.WriteAllLines(File, Values.Select(p => p.Key + "=" + p.Value));
+			File.WriteAllLines(FileName, Values.Select(p => p.Key + "=" + p.Value));
 		}
 	}
 

@@ -78,11 +78,8 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
 	public class SpaceAttribute : Attribute
 	{
-		public readonly float height;
-
 		public SpaceAttribute(float height)
 		{
-			this.height = height;
 		}
 	}
 
