@@ -8,8 +8,16 @@ public class LevelController : MonoBehaviour
     public AudioSource audio;
     public AudioClip OnButtonClick;
 
+    private static LevelController current;
+
     void Start()
     {
+        // Kept into the level for Next; the one kept from an earlier visit goes.
+        if (current != null)
+        {
+            Destroy(current.gameObject);
+        }
+        current = this;
         DontDestroyOnLoad(transform.gameObject);
         // An unset key reads 0, so level one always starts unlocked; counts above 10 are capped,
         // so Locks needs up to ten entries.
@@ -35,7 +43,7 @@ public class LevelController : MonoBehaviour
 
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape) && Application.loadedLevel > 0)
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

@@ -53,6 +53,8 @@ public class MenuTests : HostTest
 		Assert.Equal(0, Application.loadedLevel);
 		Play("click Start", "click Tilt", "key Escape");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Single(Engine.Objects, o => o.name == "LevelController");
+		Assert.DoesNotContain("Error", Play("key Escape"));
 	}
 
 	[Fact]

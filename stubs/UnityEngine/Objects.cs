@@ -14,6 +14,12 @@ namespace UnityEngine
 			GameObject gameObject = target as GameObject ?? ((Component)target).gameObject;
 			gameObject.kept = true;
 		}
+
+		/// <summary>Takes the game object out of its scene.</summary>
+		public static void Destroy(Object target)
+		{
+			Engine.Objects.Remove((GameObject)target);
+		}
 	}
 
 	public class GameObject : Object
