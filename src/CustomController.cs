@@ -493,8 +493,8 @@ public class CustomController : MonoBehaviour {
 			// gives 0 minutes and 59 seconds.
 			min = (int)timer / 60;
 			sec =(int)timer %60 ;
-			minsString = string.Empty + min;
-			secString = string.Empty + sec;
+			minsString = "" + min;
+			secString = "" + sec;
 			
 			if (sec < 10 && min == 0)
 			{
